@@ -170,7 +170,7 @@ public class TeltaLia : MonoBehaviour{
 		if(!GameManager.Instance.b_ExitDialogEnable){
 			// Opens the store's publisher search for the chosen account. An unlisted account opens
 			// nothing.
-			if(AccountNameLoc.Equals("KidsFunStudio")){
+			if(AccountNameLoc.Equals("JalvaNex")){
 	
 					Application.OpenURL("market://search?q=pub:Publisher Alpha");	
 		
@@ -178,19 +178,19 @@ public class TeltaLia : MonoBehaviour{
 
 					Application.OpenURL("market://search?q=pub:Publisher Beta");	
 	
-			}else if(AccountNameLoc.Equals("DoctorsFunStudio")){
+			}else if(AccountNameLoc.Equals("BrameFen")){
 	
 					Application.OpenURL("market://search?q=pub:Publisher Gamma");	
 		
-			}else if(AccountNameLoc.Equals("LittleChampStudio")){
+			}else if(AccountNameLoc.Equals("TalriZa")){
 
 					Application.OpenURL("market://search?q=pub:Publisher Delta");	
 	
-			}else if(AccountNameLoc.Equals("Top3DGamers")){
+			}else if(AccountNameLoc.Equals("BrataLio")){
 	
 					Application.OpenURL("market://search?q=pub:Publisher Epsilon");	
 		
-			}else if(AccountNameLoc.Equals("ExtremeLogics")){
+			}else if(AccountNameLoc.Equals("SelvaLin")){
 
 					Application.OpenURL("market://search?q=pub:Publisher Zeta");	
 	
