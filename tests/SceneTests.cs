@@ -94,6 +94,7 @@ public class SceneTests : GameTest
 	{
 		Player.Begin ("scene4");
 		Run ("wait 18.5");
+		Assert.All (new[] { "t1", "t2" }, tree => Assert.Equal (-82, At (tree).eulerAngles.z, 2));
 		Assert.Equal (1, Alpha ("Arrow"));
 		Near (4, -0.75f, At ("truck").position);
 		Run ("send scene4 down1", "wait 1", "send scene4 up1");

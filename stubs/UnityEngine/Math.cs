@@ -18,11 +18,6 @@ namespace UnityEngine
 		{
 			return new Vector3 (v.x, v.y, 0);
 		}
-
-		public override string ToString ()
-		{
-			return "(" + x + ", " + y + ")";
-		}
 	}
 
 	public struct Vector3
@@ -60,11 +55,6 @@ namespace UnityEngine
 		public static Vector3 operator + (Vector3 a, Vector3 b) { return new Vector3 (a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator - (Vector3 a, Vector3 b) { return new Vector3 (a.x - b.x, a.y - b.y, a.z - b.z); }
 		public static Vector3 operator * (Vector3 a, float d) { return new Vector3 (a.x * d, a.y * d, a.z * d); }
-
-		public override string ToString ()
-		{
-			return "(" + x + ", " + y + ", " + z + ")";
-		}
 	}
 
 	/// <summary>
