@@ -190,17 +190,22 @@ public class iTween : MonoBehaviour
 		running = true;
 		object isLocal;
 		local = args.TryGetValue ("islocal", out isLocal) && (bool)isLocal;
-		if (kind == "move")
+		string whole = "scale";
+		if (kind == "move") {
 			from = local ? transform.localPosition : transform.position;
-		else if (kind == "rotate")
+			whole = "position";
+		} else if (kind == "rotate") {
 			from = local ? transform.localEulerAngles : transform.eulerAngles;
-		else if (kind == "scale")
+			whole = "rotation";
+		} else if (kind == "scale")
 			from = transform.localScale;
-		else
+		else {
 			from = transform.position;
-		object whole;
-		to = kind == "shake" ? (Vector3)args["amount"] : args.TryGetValue (kind == "move" ? "position" : kind == "rotate" ? "rotation" : "scale", out whole) ? (Vector3)whole : from;
+			to = (Vector3)args["amount"];
+		}
 		if (kind != "shake") {
+			object value;
+			to = args.TryGetValue (whole, out value) ? (Vector3)value : from;
 			to.x = Number ("x", to.x);
 			to.y = Number ("y", to.y);
 			to.z = Number ("z", to.z);

@@ -60,8 +60,6 @@ namespace UnityEngine
 		{
 			foreach (GameObject o in objects.ToArray ())
 				Remove (o);
-			coroutines.Clear ();
-			DG.Tweening.DOTween.tweens.Clear ();
 			Scene = scene;
 			Write ("load " + scene);
 			building = true;
@@ -92,7 +90,7 @@ namespace UnityEngine
 			foreach (Coroutine coroutine in coroutines.ToArray ())
 				if (coroutine.Due)
 					coroutine.Step ();
-			coroutines.RemoveAll (c => c.done);
+			coroutines.RemoveAll (c => c.Over);
 			while (destroying.Count > 0) {
 				Object[] batch = destroying.ToArray ();
 				destroying.Clear ();

@@ -157,7 +157,7 @@ namespace UnityEngine
 		readonly IEnumerator routine;
 		double resumeAt;
 		int steppedFrame = -1;
-		internal bool done;
+		bool done;
 
 		internal Coroutine (MonoBehaviour owner, IEnumerator routine)
 		{
@@ -166,9 +166,14 @@ namespace UnityEngine
 		}
 
 		/// <summary>
+		/// Over when it has run to its end or its behaviour is gone.
+		/// </summary>
+		internal bool Over { get { return done || owner.destroyed; } }
+
+		/// <summary>
 		/// Due once its wait has passed, and never twice in one frame.
 		/// </summary>
-		internal bool Due { get { return !owner.destroyed && steppedFrame < Host.frame && Host.now >= resumeAt - 1e-6; } }
+		internal bool Due { get { return !Over && steppedFrame < Host.frame && Host.now >= resumeAt - 1e-6; } }
 
 		internal void Step ()
 		{
