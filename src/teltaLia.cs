@@ -65,9 +65,12 @@ public class TeltaLia : MonoBehaviour{
 			AccountNameLoc = GameAccount.ToString();
 			GameGenreLoc = GameGenre.ToString();
 		
-			AMBannerLoc = PSBannerID;
-			AMInterstitialLoc = PSInterstitialID;
+			bool iOS = Application.platform == RuntimePlatform.IPhonePlayer;
+			AMBannerLoc = iOS ? APBannerID : PSBannerID;
+			AMInterstitialLoc = iOS ? APInterstitialID : PSInterstitialID;
 			AndroidUnityIDLoc = PSUnityID;
+			IOSUnityIDLoc = APUnityID;
+			AppleUrlLoc = AppleURL;
 
 			GooglePackageLoc = GooglePackage;
 
@@ -101,6 +104,8 @@ public class TeltaLia : MonoBehaviour{
 	public static void ShowAdmobInterstitial(){
 
 		interstitial.Show();
+		// A shown interstitial can't be shown again, so the next one is loaded at once.
+		InitializeAdmobInterstitial();
 	}
 
 	private static AdRequest createAdRequest(){
@@ -127,8 +132,8 @@ public class TeltaLia : MonoBehaviour{
 	public void InitializeUnityAds(){
 		string AdsId = null;
 
-		// The Android Unity ID is used on every platform.
-		AdsId = AndroidUnityIDLoc;
+		// iOS uses the Apple Unity ID; every other platform the Android one.
+		AdsId = Application.platform == RuntimePlatform.IPhonePlayer ? IOSUnityIDLoc : AndroidUnityIDLoc;
 		
 
 		if(UnityEngine.Advertisements.Advertisement.isSupported){
@@ -161,7 +166,7 @@ public class TeltaLia : MonoBehaviour{
 		if(!GameManager.Instance.b_ExitDialogEnable){
 			string GooglePackageId = GooglePackageLoc;
 
-				Application.OpenURL("market://details?id=" + GooglePackageId);
+				Application.OpenURL(Application.platform == RuntimePlatform.IPhonePlayer ? AppleUrlLoc : "market://details?id=" + GooglePackageId);
 	
 		}
 	}

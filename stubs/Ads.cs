@@ -86,7 +86,7 @@ namespace GoogleMobileAds.Api
 	}
 
 	/// <summary>
-	/// Shows only once loaded.
+	/// Shows only once loaded, and each load once.
 	/// </summary>
 	public class InterstitialAd
 	{
@@ -107,6 +107,7 @@ namespace GoogleMobileAds.Api
 		public void Show ()
 		{
 			Host.Write ("admob interstitial " + unit + (loaded ? " shown" : " not loaded"));
+			loaded = false;
 		}
 	}
 }

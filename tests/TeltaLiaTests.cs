@@ -14,6 +14,10 @@ public class TeltaLiaTests : GameTest
 		ads.PSInterstitialID = "interstitial";
 		ads.PSUnityID = unityId;
 		ads.GooglePackage = "com.example.game";
+		ads.APBannerID = "apple-banner";
+		ads.APInterstitialID = "apple-interstitial";
+		ads.APUnityID = "apple-unity";
+		ads.AppleURL = "https://apps.example/game";
 		ads.GameAccount = account;
 		ads.GameGenre = genre;
 		ads.BannerPosition = position;
@@ -68,6 +72,18 @@ public class TeltaLiaTests : GameTest
 	}
 
 	[Fact]
+	public void OnIOSTheAppleIdsAndPageAreUsed ()
+	{
+		Host.Platform = RuntimePlatform.IPhonePlayer;
+		Start ();
+		Assert.Contains ("admob banner apple-banner SmartBanner at Bottom", Host.Log);
+		Assert.Contains ("admob interstitial apple-interstitial load, child-directed True", Host.Log);
+		Assert.Contains ("unity ads initialize apple-unity", Host.Log);
+		TeltaLia.RateUs ();
+		Assert.Equal ("url https://apps.example/game", Host.Log.Last ());
+	}
+
+	[Fact]
 	public void A3DGameRequestIsNotChildDirected ()
 	{
 		Start (genre: GameType.Game3D);
@@ -82,7 +98,8 @@ public class TeltaLiaTests : GameTest
 	{
 		Start (unityId: unityId);
 		TeltaLia.ShowUnityAd ();
-		Assert.Equal (shown, Host.Log.Last ());
+		TeltaLia.ShowUnityAd ();
+		Assert.Equal (2, Host.Log.Count (line => line == shown));
 	}
 
 	[Fact]

@@ -55,6 +55,12 @@ namespace UnityEngine
 		LandscapeLeft
 	}
 
+	public enum RuntimePlatform
+	{
+		Android,
+		IPhonePlayer
+	}
+
 	public static class Screen
 	{
 		public static ScreenOrientation orientation { get; set; }
@@ -67,6 +73,8 @@ namespace UnityEngine
 
 	public static class Application
 	{
+		public static RuntimePlatform platform { get { return Host.Platform; } }
+
 		/// <summary>
 		/// The scene is changed at the end of the frame.
 		/// </summary>

@@ -33,6 +33,11 @@ namespace UnityEngine
 
 		public static string Scene { get; private set; }
 
+		/// <summary>
+		/// The device the game runs on: Android, unless set after Reset.
+		/// </summary>
+		public static RuntimePlatform Platform;
+
 		public static void Reset ()
 		{
 			objects.Clear ();
@@ -41,6 +46,7 @@ namespace UnityEngine
 			Log.Clear ();
 			loading = null;
 			Scene = null;
+			Platform = RuntimePlatform.Android;
 			frame = 0;
 			now = 0;
 			Time.time = Time.deltaTime = 0;
