@@ -36,7 +36,7 @@ public class scene2 : MonoBehaviour {
 
 	/// <summary>
 	/// Starts the first strike. Each step is started by the previous tween's oncomplete name:
-	/// HummerRotation, hum1Pachy, p1, Humm2Move, hummer2Drag.
+	/// HummerRotation, hummer1Swinging, hummer1Cracks, Humm2Move, hummer2Drag.
 	/// </summary>
 	public void Hummer1Step()
 	{
@@ -48,10 +48,10 @@ public class scene2 : MonoBehaviour {
 		GameObject.Find ("hsound").GetComponent<AudioSource> ().Play ();
 		iTween.RotateTo(GameObject.Find("hummer"),iTween.Hash("z",36.5f,"speed",65f,"easetype",iTween.EaseType.easeInElastic,
 		                                                      "isLocal",true,"looptype",iTween.LoopType.pingPong));
-		// This 0.01 second scale works as a near-instant trigger for hum1Pachy. The rotation loop
-		// has no oncomplete set.
+		// This 0.01 second scale works as a near-instant trigger for hummer1Swinging. The rotation
+		// loop has no oncomplete set.
 		iTween.ScaleTo(GameObject.Find("hummer"),iTween.Hash("z",0f,"time",0.01f,"easetype",iTween.EaseType.linear,"isLocal",
-		           true,"oncomplete","hum1Pachy","oncompleteTarget",this.gameObject));
+		           true,"oncomplete","hummer1Swinging","oncompleteTarget",this.gameObject));
 
 		                                                      
 
@@ -60,12 +60,12 @@ public class scene2 : MonoBehaviour {
 
 	}
 
-	void hum1Pachy()
+	void hummer1Swinging()
 	{
-		StartCoroutine (p1 ());
+		StartCoroutine (hummer1Cracks ());
 	}
 
-	IEnumerator p1()
+	IEnumerator hummer1Cracks()
 	{
 		// The hammer keeps swinging, with sound, for 5.7 seconds before the cracks appear.
 		yield return new WaitForSeconds(5.7f);
@@ -97,8 +97,8 @@ public class scene2 : MonoBehaviour {
 
 	void Humm2Move()
 	{
-		// This goes to the same spot p1 moved to, so it mostly adds a short settle before
-		// hummer2Drag.
+		// This goes to the same spot hummer1Cracks moved to, so it mostly adds a short settle
+		// before hummer2Drag.
 		iTween.MoveTo(GameObject.Find("hummer"),iTween.Hash("x",-4.48f,"y",-2f,"time",0.2f,"easetype",iTween.EaseType.easeOutElastic,
 		                                                    "isLocal",true,"oncomplete","hummer2Drag","oncompleteTarget",this.gameObject));
 	}
@@ -132,17 +132,17 @@ public class scene2 : MonoBehaviour {
 		iTween.RotateTo(GameObject.Find("hummer"),iTween.Hash("z",41f,"speed",62f,"easetype",iTween.EaseType.easeInElastic,
 		                                                      "isLocal",true,"looptype",iTween.LoopType.pingPong));
 		iTween.ScaleTo(GameObject.Find("hummer"),iTween.Hash("z",0f,"time",0.01f,"easetype",iTween.EaseType.linear,"isLocal",
-		                                                     true,"oncomplete","hum2Pachy","oncompleteTarget",this.gameObject));
+		                                                     true,"oncomplete","hummer2Swinging","oncompleteTarget",this.gameObject));
 
 
 	}
 
-	void hum2Pachy()
+	void hummer2Swinging()
 	{
-		StartCoroutine (p2 ());
+		StartCoroutine (hummer2Cracks ());
 	}
 
-	IEnumerator p2()
+	IEnumerator hummer2Cracks()
 	{
 
 		yield return new WaitForSeconds(5.8f);
