@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Drives the first scene as a chain of iTween callbacks: each "oncomplete" names the next method,
+/// Drives scene4 as a chain of iTween callbacks: each "oncomplete" names the next method,
 /// sent to this object by "oncompleteTarget". Renaming any method breaks the chain silently,
 /// because the callback is looked up by its string name.
 /// </summary>
@@ -11,17 +11,17 @@ public class scene4 : MonoBehaviour {
     // Use this for initialization
     void Start () {
         // Walks c1 into place and then starts the first cut at t2. Order of the chain:
-        // animationPlay, h, t2Move, charMove, animationPlay2, h1, t1Move, charMove2, truckMove,
-        // rotatStop.
+        // animationPlay, cutT2, t2Move, charMove, animationPlay2, cutT1, t1Move, charMove2,
+        // truckMove, rotatStop.
         iTween.MoveTo(GameObject.Find("c1"), iTween.Hash("x", -4f, "y", -0.8f,  "time", 0.5f,"easetype", iTween.EaseType.linear, "isLocal", true, "oncomplete", "animationPlay", "oncompleteTarget", this.gameObject));
        
       }
     void animationPlay() {
 
-        // Resets t2 to upright; this rotation's only job is to reach h on completion.
-        iTween.RotateTo(GameObject.Find("t2"), iTween.Hash("z", -0f, "time", 0.1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "h", "oncompleteTarget", this.gameObject));
+        // Resets t2 to upright; this rotation's only job is to reach cutT2 on completion.
+        iTween.RotateTo(GameObject.Find("t2"), iTween.Hash("z", -0f, "time", 0.1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "cutT2", "oncompleteTarget", this.gameObject));
     }
-    IEnumerator h()
+    IEnumerator cutT2()
     {
         // Cutting animation and both sounds run for the 2.8 s wait below, then all three stop
         // together as the tree falls.
@@ -135,13 +135,13 @@ public class scene4 : MonoBehaviour {
         GameObject.Find("btn1").GetComponent<tk2dSprite>().enabled = false;
         GameManager.Instance.g = false;
         GameManager.Instance.z = false;
-        // A 0.01 s rotation used only as a short delay that then calls hanbhai.
-        iTween.RotateTo(GameObject.Find("t1"), iTween.Hash("z", 0f, "time", 0.01f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "hanbhai", "oncompleteTarget", this.gameObject));
+        // A 0.01 s rotation used only as a short delay that then calls driveAway.
+        iTween.RotateTo(GameObject.Find("t1"), iTween.Hash("z", 0f, "time", 0.01f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "driveAway", "oncompleteTarget", this.gameObject));
     }
     /// <summary>
     /// Drives the tractor and the truck off together. The truck's arrival at x 8 calls nextScene.
     /// </summary>
-    void hanbhai() {
+    void driveAway() {
         iTween.Resume(GameObject.Find("ty3"));
         iTween.Resume(GameObject.Find("ty4"));
         iTween.MoveTo(GameObject.Find("tractor"), iTween.Hash("x", 8f, "y", -0.6f, "speed", 2f, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompleteTarget", this.gameObject));
@@ -163,9 +163,9 @@ public class scene4 : MonoBehaviour {
     void animationPlay2()
     {
 
-        iTween.RotateTo(GameObject.Find("t1"), iTween.Hash("z", -0f, "time", 0.1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "h1", "oncompleteTarget", this.gameObject));
+        iTween.RotateTo(GameObject.Find("t1"), iTween.Hash("z", -0f, "time", 0.1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "cutT1", "oncompleteTarget", this.gameObject));
     }
-    IEnumerator h1()
+    IEnumerator cutT1()
     {
         GameObject.Find("c1").GetComponent<tk2dSpriteAnimator>().Play();
         GameObject.Find("machine").GetComponent<AudioSource>().Play();
@@ -221,7 +221,7 @@ public class scene4 : MonoBehaviour {
     
     /// <summary>
     /// Resumes whatever was paused by up1, then restarts the tractor toward x -0.73. Its arrival
-    /// calls yfhyu.
+    /// calls tractorArrived.
     /// </summary>
     void down1()
     {
@@ -232,7 +232,7 @@ public class scene4 : MonoBehaviour {
         iTween.Resume(GameObject.Find("a3"));
 
         GameObject.Find("ts").GetComponent<AudioSource>().Play();
-        iTween.MoveTo(GameObject.Find("tractor"), iTween.Hash("x", -0.73f, "y", -0.6f, "speed", 1.5f, "easetype", iTween.EaseType.linear, "oncomplete", "yfhyu", "oncompleteTarget", this.gameObject));
+        iTween.MoveTo(GameObject.Find("tractor"), iTween.Hash("x", -0.73f, "y", -0.6f, "speed", 1.5f, "easetype", iTween.EaseType.linear, "oncomplete", "tractorArrived", "oncompleteTarget", this.gameObject));
         iTween.RotateTo(GameObject.Find("ty3"), iTween.Hash("z", -1080f, "speed", 200f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
         iTween.RotateTo(GameObject.Find("ty4"), iTween.Hash("z", -1080f, "speed", 200f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.loop));
     }
@@ -253,7 +253,7 @@ public class scene4 : MonoBehaviour {
     /// Runs when the tractor arrives. It sets g and z, which enables the btn1 lever checks in
     /// Update, then moves the gas sprite away and hides Arrow with alpha 0.
     /// </summary>
-    void yfhyu()
+    void tractorArrived()
     {
 
        
