@@ -276,12 +276,12 @@ public class scene4 : MonoBehaviour {
         iTween.MoveTo(GameObject.Find("btn2"), iTween.Hash("x", 1.25f, "y", -4f, "time", 0.1f, "easetype", iTween.EaseType.linear, "isLocal", true, "oncomplete", "", "oncompleteTarget", this.gameObject));
         iTween.ScaleTo(GameObject.Find("btn1"), iTween.Hash("x", 0f, "y", 0f, "time", 0.01f, "easetype", iTween.EaseType.linear, "looptype", iTween.LoopType.none));
         iTween.MoveTo(GameObject.Find("next"), iTween.Hash("x", 3.51f, "y", -2.1f, "time", 1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "", "oncompleteTarget", this.gameObject));
-        StartCoroutine(button1());
+        StartCoroutine(celebrate());
     }
     /// <summary>
     /// Plays the celebration sound and particles for 1.5 s.
     /// </summary>
-    IEnumerator button1()
+    IEnumerator celebrate()
     {
         GameObject.Find("psound").GetComponent<AudioSource>().Play();
         GameObject.Find("star").GetComponent<ParticleSystem>().Play();

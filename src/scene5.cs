@@ -176,10 +176,10 @@ public class scene5 : MonoBehaviour {
 
         iTween.MoveTo(GameObject.Find("next"), iTween.Hash("x", 3.51f, "y", -2.1f, "time", 1f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "", "oncompleteTarget", this.gameObject));
         TeltaLia.ShowUnityAd();
-        StartCoroutine(button1());
+        StartCoroutine(celebrate());
     }
    
-    IEnumerator button1()
+    IEnumerator celebrate()
     {
         GameObject.Find("psound").GetComponent<AudioSource>().Play();
         GameObject.Find("part").GetComponent<ParticleSystem>().Play();

@@ -77,14 +77,14 @@ public class scene6 : MonoBehaviour {
 	public void nextStep(){
 		// "isLocal" is not set here, so the next button moves to world position (3.51, -2.1).
 		iTween.MoveTo(GameObject.Find("next"),iTween.Hash("x",3.51f,"y",-2.1f,"time",1.0f,"easetype",iTween.EaseType.easeOutBounce,"oncomplete",string.Empty,"oncompleteTarget",this.gameObject));
-		StartCoroutine(button1());
+		StartCoroutine(celebrate());
 	}
 
 
 	/// <summary>
 	/// Sound and particles stop after a fixed 1.5 s, however long the clip or emission is.
 	/// </summary>
-	IEnumerator button1(){
+	IEnumerator celebrate(){
 		GameObject.Find("psound").GetComponent<AudioSource>().Play();
 		GameObject.Find("part").GetComponent<ParticleSystem>().Play();
 		yield return new WaitForSeconds(1.5f);
