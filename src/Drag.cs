@@ -30,16 +30,16 @@ public class Drag : MonoBehaviour
 		{
 			ActionDownEvent.Invoke ();
 		}
-		// h1 and h2 mark which hummer step is active. The arrow is moved to that step's target and
-		// drawn above the scene.
-		if (gameObject.transform.name == "hummer" && GameManager.Instance.h1) {
+		// hummer1Draggable and hummer2Draggable mark which hummer step is active. The arrow is
+		// moved to that step's target and drawn above the scene.
+		if (gameObject.transform.name == "hummer" && GameManager.Instance.hummer1Draggable) {
 			iTween.Pause (GameObject.Find ("hummer")); 
 			downArrow (-2.05f, 1.65f);
 			GameObject.Find ("Arrow").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
 			GameObject.Find ("hummer").GetComponent<tk2dSprite> ().SortingOrder = 105;
 		}
 		
-		if (gameObject.transform.name == "hummer" && GameManager.Instance.h2) {
+		if (gameObject.transform.name == "hummer" && GameManager.Instance.hummer2Draggable) {
 			iTween.Pause (GameObject.Find ("hummer")); 
 			downArrow (-2.03f, 0.7f);
 			GameObject.Find ("Arrow").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
@@ -84,16 +84,16 @@ public class Drag : MonoBehaviour
 			if (gameObject.transform.position.x > -3.92f) {
 				if (gameObject.transform.position.y > -0.77f) {
 					if (gameObject.transform.position.x < 0f) {
-						if (gameObject.transform.position.y < 2.16f && GameManager.Instance.h1) {
+						if (gameObject.transform.position.y < 2.16f && GameManager.Instance.hummer1Draggable) {
 							// Removing Drag and the collider ends dragging for good, so OnMouseUp
-							// will not snap the hummer back. Clearing h1 stops this block from
-							// firing twice.
+							// will not snap the hummer back. Clearing hummer1Draggable stops this
+							// block from firing twice.
 							Destroy (GameObject.Find ("hummer").GetComponent<Drag> ()); 
 							Destroy (GameObject.Find ("hummer").GetComponent<BoxCollider> ());
 							iTween.Stop (GameObject.Find ("hummer")); 
 							print ("ranch2 in the drag");
 							GameObject.Find ("Arrow").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
-							GameManager.Instance.h1 = false;
+							GameManager.Instance.hummer1Draggable = false;
 							GameObject.Find ("scene2").GetComponent<scene2> ().Hummer1Step ();
 						}
 					}
@@ -106,13 +106,13 @@ public class Drag : MonoBehaviour
 			if (gameObject.transform.position.x > -3.38f) {
 				if (gameObject.transform.position.y > -1.44f) {
 					if (gameObject.transform.position.x < -0.54f) {
-						if (gameObject.transform.position.y < 1f && GameManager.Instance.h2) {
+						if (gameObject.transform.position.y < 1f && GameManager.Instance.hummer2Draggable) {
 							Destroy (GameObject.Find ("hummer").GetComponent<Drag> ()); 
 							Destroy (GameObject.Find ("hummer").GetComponent<BoxCollider> ());
 							iTween.Stop (GameObject.Find ("hummer")); 
 							print ("ranch2 in the drag");
 							GameObject.Find ("Arrow").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
-							GameManager.Instance.h2 = false;
+							GameManager.Instance.hummer2Draggable = false;
 							GameObject.Find ("scene2").GetComponent<scene2> ().Hummer2Step ();
 						}
 					}
@@ -130,12 +130,12 @@ public class Drag : MonoBehaviour
 		}
 		// Any drop that missed a target returns the piece to its start position.
 		gameObject.transform.position = pos;
-		if (gameObject.transform.name == "hummer" && GameManager.Instance.h1) {
+		if (gameObject.transform.name == "hummer" && GameManager.Instance.hummer1Draggable) {
 			iTween.Resume (GameObject.Find ("hummer"));
 			GameObject.Find ("Arrow").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 		}
 		
-		if (gameObject.transform.name == "hummer" && GameManager.Instance.h2) {
+		if (gameObject.transform.name == "hummer" && GameManager.Instance.hummer2Draggable) {
 			iTween.Resume (GameObject.Find ("hummer"));
 			GameObject.Find ("Arrow").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
 		}

@@ -84,12 +84,11 @@ public class GameManager
  		public Vector3 v_LastPosition = Vector3.zero;
  		public Vector3 v_CurrentPosition = Vector3.zero;
 		/// <summary>
-		/// The fields from here on are shared step flags and counters. h1 and h2 gate the hummer
-		/// steps, and d1 counts pieces placed in distance_formula.
+		/// The fields from here on are the step flags and counters that the scenes share.
 		/// </summary>
 		public bool isCarrotEnabled = false;
 		public GameObject HandObject;
-		public bool h1,h2;
-		public int d1, d2,d3;
-		public bool g,z;
+		public bool hummer1Draggable,hummer2Draggable;
+		public int bombsPlaced, scene5PiecesPlaced,scene6PiecesPlaced;
+		public bool leverUpEnabled,leverDownEnabled;
 }

@@ -37,21 +37,22 @@ public class distance_formula : MonoBehaviour
 						GameObject.Find(second_object).GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 1);
 						gameObject.GetComponent<tk2dSprite>().SortingOrder = 0;
 						GameObject.Find("Arrow").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1, 0);
-							// d1 counts placements across the shared state. Values 1, 2 and 3 each
-							// trigger the next scene3 step in order, whichever piece was placed.
-							GameManager.Instance.d1 += 1;
-						if (GameManager.Instance.d1 == 1) {                                   
+							// bombsPlaced counts placements across the shared state. Values 1, 2 and
+							// 3 each trigger the next scene3 step in order, whichever piece was
+							// placed.
+							GameManager.Instance.bombsPlaced += 1;
+						if (GameManager.Instance.bombsPlaced == 1) {                                   
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
 							GameObject.Find ("scene3").GetComponent<scene3> ().bumb1Step ();
 							GameObject.Find ("Arrow").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1,0);
 						}
-						if(GameManager.Instance.d1 == 2){
+						if(GameManager.Instance.bombsPlaced == 2){
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
 							GameObject.Find ("scene3").GetComponent<scene3> ().bumb2Step ();
 							GameObject.Find ("Arrow").GetComponent<tk2dSprite> ().color = new Color (1, 1, 1,0);
 						}						 
 						
-						if (GameManager.Instance.d1 == 3) {
+						if (GameManager.Instance.bombsPlaced == 3) {
 							GameObject.Find ("selection").GetComponent<AudioSource> ().Play ();
 							  print("step 3!!!!!!!!!!!!!!!!!!!!!!");
 							GameObject.Find ("scene3").GetComponent<scene3> ().barStep ();

@@ -49,16 +49,16 @@ public class distance_formula1 : MonoBehaviour
 						// it numbers placements in the order they happen, not which piece was
 						// placed. The first placement calls w2step, the tenth calls w11step, and
 						// the eleventh calls w12step. Any count outside 1 to 11 triggers no step.
-						GameManager.Instance.d2 ++;
+						GameManager.Instance.scene5PiecesPlaced ++;
 						
-						if(GameManager.Instance.d2 == 1){
+						if(GameManager.Instance.scene5PiecesPlaced == 1){
 
 								GameObject.Find("selection").GetComponent<AudioSource>().Play();
 								print("step 3!!!!!!!!!!!!!!!!!!!!!!");
 								GameObject.Find("scene5").GetComponent<scene5>().w2step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d2 == 2)
+                        if (GameManager.Instance.scene5PiecesPlaced == 2)
                         {
 
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -66,7 +66,7 @@ public class distance_formula1 : MonoBehaviour
 								GameObject.Find("scene5").GetComponent<scene5>().w3step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d2 == 3)
+                        if (GameManager.Instance.scene5PiecesPlaced == 3)
                         {
 
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -74,7 +74,7 @@ public class distance_formula1 : MonoBehaviour
 								GameObject.Find("scene5").GetComponent<scene5>().w4step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d2 == 4)
+                        if (GameManager.Instance.scene5PiecesPlaced == 4)
                         {
 
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -82,7 +82,7 @@ public class distance_formula1 : MonoBehaviour
 								GameObject.Find("scene5").GetComponent<scene5>().w5step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d2 == 5)
+                        if (GameManager.Instance.scene5PiecesPlaced == 5)
                         {
 
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -90,7 +90,7 @@ public class distance_formula1 : MonoBehaviour
 								GameObject.Find("scene5").GetComponent<scene5>().w6step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d2 == 6)
+                        if (GameManager.Instance.scene5PiecesPlaced == 6)
                         {
 
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -98,7 +98,7 @@ public class distance_formula1 : MonoBehaviour
 								GameObject.Find("scene5").GetComponent<scene5>().w7step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d2 == 7)
+                        if (GameManager.Instance.scene5PiecesPlaced == 7)
                         {
 
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -106,7 +106,7 @@ public class distance_formula1 : MonoBehaviour
 								GameObject.Find("scene5").GetComponent<scene5>().w8step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d2 == 8)
+                        if (GameManager.Instance.scene5PiecesPlaced == 8)
                         {
 
                             GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -114,7 +114,7 @@ public class distance_formula1 : MonoBehaviour
                             GameObject.Find("scene5").GetComponent<scene5>().w9step();
                             GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
                         }
-                        if (GameManager.Instance.d2 == 9)
+                        if (GameManager.Instance.scene5PiecesPlaced == 9)
                         {
 
                             GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -122,7 +122,7 @@ public class distance_formula1 : MonoBehaviour
                             GameObject.Find("scene5").GetComponent<scene5>().w10step();
                             GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
                         }
-                        if (GameManager.Instance.d2 == 10)
+                        if (GameManager.Instance.scene5PiecesPlaced == 10)
                         {
 
                             GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -130,7 +130,7 @@ public class distance_formula1 : MonoBehaviour
                             GameObject.Find("scene5").GetComponent<scene5>().w11step();
                             GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
                         }
-                        if (GameManager.Instance.d2 == 11)
+                        if (GameManager.Instance.scene5PiecesPlaced == 11)
                         {
                             
                             GameObject.Find("selection").GetComponent<AudioSource>().Play();

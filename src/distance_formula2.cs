@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// This does the same job as distance_formula1 for a six-piece scene. It drives scene6 and uses its
-/// own counter, d3.
+/// own counter, scene6PiecesPlaced.
 /// </summary>
 [RequireComponent(typeof(BoxCollider))]
 public class distance_formula2 : MonoBehaviour
@@ -32,9 +32,10 @@ public class distance_formula2 : MonoBehaviour
                     if (GameObject.Find(first_object).transform.position.y < (GameObject.Find(second_object).transform.position.y + 0.4f))
                     {
 
-                        // Destroying this component ends all further handling for the piece, so d3
-                        // rises once per placed piece. Because the removal happens at the end of
-                        // the frame, the release handler for this drag may still run.
+                        // Destroying this component ends all further handling for the piece, so
+                        // scene6PiecesPlaced rises once per placed piece. Because the removal
+                        // happens at the end of the frame, the release handler for this drag may
+                        // still run.
                         Destroy(GameObject.Find(first_object).GetComponent<distance_formula2>());
                         GameObject.Find(first_object).GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
                         GameObject.Find(second_object).GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 1f);
@@ -44,16 +45,16 @@ public class distance_formula2 : MonoBehaviour
 						// The count on GameManager is shared across the scene and persists between
 						// pieces. Placements 1 to 5 call w2step through w6step, and the sixth
 						// calls nextStep. Higher counts do nothing.
-						GameManager.Instance.d3 ++;
+						GameManager.Instance.scene6PiecesPlaced ++;
 						
-						if(GameManager.Instance.d3 == 1){
+						if(GameManager.Instance.scene6PiecesPlaced == 1){
 
 								GameObject.Find("selection").GetComponent<AudioSource>().Play();
 								print("step 3!!!!!!!!!!!!!!!!!!!!!!");
 								GameObject.Find("scene6").GetComponent<scene6>().w2step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d3 == 2)
+                        if (GameManager.Instance.scene6PiecesPlaced == 2)
                         {
 
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -61,7 +62,7 @@ public class distance_formula2 : MonoBehaviour
 								GameObject.Find("scene6").GetComponent<scene6>().w3step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d3 == 3)
+                        if (GameManager.Instance.scene6PiecesPlaced == 3)
                         {
 
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -69,7 +70,7 @@ public class distance_formula2 : MonoBehaviour
 								GameObject.Find("scene6").GetComponent<scene6>().w4step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d3 == 4)
+                        if (GameManager.Instance.scene6PiecesPlaced == 4)
                         {
 
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -77,7 +78,7 @@ public class distance_formula2 : MonoBehaviour
 								GameObject.Find("scene6").GetComponent<scene6>().w5step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d3 == 5)
+                        if (GameManager.Instance.scene6PiecesPlaced == 5)
                         {
 
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();
@@ -85,7 +86,7 @@ public class distance_formula2 : MonoBehaviour
 								GameObject.Find("scene6").GetComponent<scene6>().w6step();
 								GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1f, 1f, 1f, 0f);
 						}
-                        if (GameManager.Instance.d3 == 6)
+                        if (GameManager.Instance.scene6PiecesPlaced == 6)
                         {
 
 							GameObject.Find("selection").GetComponent<AudioSource>().Play();

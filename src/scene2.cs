@@ -24,7 +24,7 @@ public class scene2 : MonoBehaviour {
 
 		iTween.ScaleTo(GameObject.Find("hummer"),iTween.Hash("x",1.1f,"y",1.1f,"time",0.3f,"easetype",iTween.EaseType.linear,
 		                                                       "looptype",iTween.LoopType.pingPong));
-		GameManager.Instance.h1 = true;
+		GameManager.Instance.hummer1Draggable = true;
 		GameObject.Find ("hummer").AddComponent<Drag> ();
 	}
 	void Update () {
@@ -111,8 +111,9 @@ public class scene2 : MonoBehaviour {
 		iTween.ScaleTo(GameObject.Find("hummer"),iTween.Hash("x",1.12f,"y",1.12f,"time",0.3f,"easetype",iTween.EaseType.linear,
 		                                                      "looptype",iTween.LoopType.pingPong));
 
-		// h2 marks the second stage, just as hummerDrag sets h1 for the first.
-		GameManager.Instance.h2 = true;
+		// hummer2Draggable marks the second stage, just as hummerDrag sets hummer1Draggable for the
+		// first.
+		GameManager.Instance.hummer2Draggable = true;
 		GameObject.Find ("hummer").AddComponent<Drag> ();
 
 	}

@@ -45,9 +45,9 @@ public class scene4 : MonoBehaviour {
     // Update is called once per frame
     void Update () {
 
-        // Runs every frame. While btn1 is raised past 0.1 and g is set, these RotateTo calls are
-        // reissued each frame. Only step5 clears g, and that stops them.
-        if (GameObject.Find("btn1").transform.localPosition.y >= 0.1f&&GameManager.Instance.g){
+        // Runs every frame. While btn1 is raised past 0.1 and leverUpEnabled is set, these RotateTo
+        // calls are reissued each frame. Only step5 clears leverUpEnabled, and that stops them.
+        if (GameObject.Find("btn1").transform.localPosition.y >= 0.1f&&GameManager.Instance.leverUpEnabled){
             iTween.RotateTo(GameObject.Find("a1"), iTween.Hash("z", 80f, "speed", 20f, "easetype", iTween.EaseType.linear));
             // Step5 is reached only when a3 completes its rotation to -32. Using "speed" rather
             // than "time" makes the duration depend on how far a3 still has to turn.
@@ -60,7 +60,7 @@ public class scene4 : MonoBehaviour {
 
     // Lowering btn1 past -0.1 returns a1 and a3 to zero. The empty oncomplete means nothing
     // follows that reset.
-    if (GameObject.Find("btn1").transform.localPosition.y <= -0.1f && GameManager.Instance.z )
+    if (GameObject.Find("btn1").transform.localPosition.y <= -0.1f && GameManager.Instance.leverDownEnabled )
         {
             iTween.RotateTo(GameObject.Find("a1"), iTween.Hash("z", 0f, "speed", 20f, "easetype", iTween.EaseType.linear));
             iTween.RotateTo(GameObject.Find("a3"), iTween.Hash("z", 0f, "speed", 9f, "easetype", iTween.EaseType.linear, "oncomplete", "", "oncompleteTarget", this.gameObject));
@@ -133,8 +133,8 @@ public class scene4 : MonoBehaviour {
         // btn1.
         GameObject.Find("gas").GetComponent<tk2dSprite>().enabled = false;
         GameObject.Find("btn1").GetComponent<tk2dSprite>().enabled = false;
-        GameManager.Instance.g = false;
-        GameManager.Instance.z = false;
+        GameManager.Instance.leverUpEnabled = false;
+        GameManager.Instance.leverDownEnabled = false;
         // A 0.01 s rotation used only as a short delay that then calls driveAway.
         iTween.RotateTo(GameObject.Find("t1"), iTween.Hash("z", 0f, "time", 0.01f, "easetype", iTween.EaseType.easeOutBounce, "oncomplete", "driveAway", "oncompleteTarget", this.gameObject));
     }
@@ -250,8 +250,9 @@ public class scene4 : MonoBehaviour {
         iTween.Pause(GameObject.Find("a3"));
     }
     /// <summary>
-    /// Runs when the tractor arrives. It sets g and z, which enables the btn1 lever checks in
-    /// Update, then moves the gas sprite away and hides Arrow with alpha 0.
+    /// Runs when the tractor arrives. It sets leverUpEnabled and leverDownEnabled, which enable
+    /// the btn1 lever checks in Update, then moves the gas sprite away and hides Arrow with
+    /// alpha 0.
     /// </summary>
     void tractorArrived()
     {
@@ -263,8 +264,8 @@ public class scene4 : MonoBehaviour {
         iTween.Pause(GameObject.Find("ty4"));
 
         iTween.MoveTo(GameObject.Find("btn2"), iTween.Hash("x", -1.156f, "y", -2.33f, "time", 0.1f, "easetype", iTween.EaseType.linear, "isLocal", true, "oncomplete", "drag1", "oncompleteTarget", this.gameObject));
-        GameManager.Instance.g = true;
-        GameManager.Instance.z = true;
+        GameManager.Instance.leverUpEnabled = true;
+        GameManager.Instance.leverDownEnabled = true;
         iTween.MoveTo(GameObject.Find("gas"), iTween.Hash("x", 1.25f, "y", -4f, "time", 0.1f, "easetype", iTween.EaseType.linear, "isLocal", true, "oncomplete", "", "oncompleteTarget", this.gameObject));
         GameObject.Find("Arrow").GetComponent<tk2dSprite>().color = new Color(1, 1, 1, 0);
 

@@ -38,25 +38,25 @@ public class scene7 : MonoBehaviour {
 	/// </summary>
 	void home(){
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
-		GameManager.Instance.h1 = false;
-		GameManager.Instance.h2 = false;
-		GameManager.Instance.g = false;
-		GameManager.Instance.z = false;
-		GameManager.Instance.d1 = 0;
-		GameManager.Instance.d2 = 0;
-		GameManager.Instance.d3 = 0;
+		GameManager.Instance.hummer1Draggable = false;
+		GameManager.Instance.hummer2Draggable = false;
+		GameManager.Instance.leverUpEnabled = false;
+		GameManager.Instance.leverDownEnabled = false;
+		GameManager.Instance.bombsPlaced = 0;
+		GameManager.Instance.scene5PiecesPlaced = 0;
+		GameManager.Instance.scene6PiecesPlaced = 0;
 		Application.LoadLevel("scene1");
 	}
 
 	void replay(){
 		GameObject.Find("click").GetComponent<AudioSource>().Play();
-		GameManager.Instance.h1 = false;
-		GameManager.Instance.h2 = false;
-		GameManager.Instance.g = false;
-		GameManager.Instance.z = false;
-		GameManager.Instance.d1 = 0;
-		GameManager.Instance.d2 = 0;
-		GameManager.Instance.d3 = 0;
+		GameManager.Instance.hummer1Draggable = false;
+		GameManager.Instance.hummer2Draggable = false;
+		GameManager.Instance.leverUpEnabled = false;
+		GameManager.Instance.leverDownEnabled = false;
+		GameManager.Instance.bombsPlaced = 0;
+		GameManager.Instance.scene5PiecesPlaced = 0;
+		GameManager.Instance.scene6PiecesPlaced = 0;
 		Application.LoadLevel("scene2");
 	}
 

@@ -70,9 +70,9 @@ public class SceneTests : GameTest
 		Player.Begin ("scene3");
 		Run ("wait 1.2", "drag bumb1 0.5,-2.5");
 		Near (-0.88f, -2.52f, At ("bumb1").position);
-		Assert.Equal (0, GameManager.Instance.d1);
+		Assert.Equal (0, GameManager.Instance.bombsPlaced);
 		Run ("drag bumb1 bumb1a", "wait 1.2", "drag bumb2 bumb2a", "wait 1.2", "drag bumb3 bumb3a", "wait 1.2");
-		Assert.Equal (3, GameManager.Instance.d1);
+		Assert.Equal (3, GameManager.Instance.bombsPlaced);
 		Assert.Equal (1, Alpha ("bumb3a"));
 		Near (4.17f, -1.77f, At ("bar").position);
 		Assert.Equal (1, Alpha ("Arrow1"));
@@ -162,11 +162,11 @@ public class SceneTests : GameTest
 		Assert.Contains ("chartboost show interstitial Default", Host.Log);
 		Assert.Contains ("url market://details?id=com.example.househammer", Host.Log);
 		GameManager game = GameManager.Instance;
-		game.h1 = game.h2 = game.g = game.z = true;
-		game.d1 = game.d2 = game.d3 = 3;
+		game.hummer1Draggable = game.hummer2Draggable = game.leverUpEnabled = game.leverDownEnabled = true;
+		game.bombsPlaced = game.scene5PiecesPlaced = game.scene6PiecesPlaced = 3;
 		Run ("click " + button);
-		Assert.False (game.h1 || game.h2 || game.g || game.z);
-		Assert.Equal (0, game.d1 + game.d2 + game.d3);
+		Assert.False (game.hummer1Draggable || game.hummer2Draggable || game.leverUpEnabled || game.leverDownEnabled);
+		Assert.Equal (0, game.bombsPlaced + game.scene5PiecesPlaced + game.scene6PiecesPlaced);
 		Assert.Equal (next, Host.Scene);
 	}
 }
