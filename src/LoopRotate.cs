@@ -3,7 +3,7 @@ using UnityEngine;
 public class LoopRotate : MonoBehaviour {
 
 void Start () {
-		gameObject.transform.Rotate(new Vector3(0,0,0));
+		gameObject.transform.Rotate(Vector3.zero);
 			// Turns toward -1080 degrees, three full turns, at a linear speed of 45 and loops
 			// forever.
 			iTween.RotateTo(gameObject,iTween.Hash("z",-1080f,"loopType",iTween.LoopType.loop,"speed",45f,"easeType",iTween.EaseType.linear));	

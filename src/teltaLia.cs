@@ -130,10 +130,8 @@ public class TeltaLia : MonoBehaviour{
 	}
 
 	public void InitializeUnityAds(){
-		string AdsId = null;
-
 		// iOS uses the Apple Unity ID; every other platform the Android one.
-		AdsId = Application.platform == RuntimePlatform.IPhonePlayer ? IOSUnityIDLoc : AndroidUnityIDLoc;
+		string AdsId = Application.platform == RuntimePlatform.IPhonePlayer ? IOSUnityIDLoc : AndroidUnityIDLoc;
 		
 
 		if(UnityEngine.Advertisements.Advertisement.isSupported){
@@ -164,9 +162,7 @@ public class TeltaLia : MonoBehaviour{
 
 	public static void RateUs(){
 		if(!GameManager.Instance.b_ExitDialogEnable){
-			string GooglePackageId = GooglePackageLoc;
-
-				Application.OpenURL(Application.platform == RuntimePlatform.IPhonePlayer ? AppleUrlLoc : "market://details?id=" + GooglePackageId);
+				Application.OpenURL(Application.platform == RuntimePlatform.IPhonePlayer ? AppleUrlLoc : "market://details?id=" + GooglePackageLoc);
 	
 		}
 	}
