@@ -2,8 +2,8 @@ using UnityEngine;
 using System.Collections;
 
 /// <summary>
-/// Second scene: items w1 to w11 are each brought to the same spot (-1.08, -2.22), one at a time.
-/// Each item gets a distance_formula1 component once it lands.
+/// The first building scene: items w1 to w11 are each brought to the same spot (-1.08, -2.22),
+/// one at a time. Each item gets a distance_formula1 component once it lands.
 /// </summary>
 public class scene5 : MonoBehaviour {
 
